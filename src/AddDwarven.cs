@@ -127,8 +127,8 @@ namespace SyreLia
             GameObject? hammerMetal = PrefabManager.Cache.GetPrefab<GameObject>("sfx_build_hammer_metal");
             GameObject? metalBlock = PrefabManager.Cache.GetPrefab<GameObject>("sfx_metal_blocked");
 
-            GameObject? torchfuel1 = PrefabManager.Cache.GetPrefab<GameObject>("vfx_walltorch_addFuel");
-            GameObject? torchfuel2 = PrefabManager.Cache.GetPrefab<GameObject>("sfx_FireAddFuel");
+            GameObject? torchAddFuel = PrefabManager.Cache.GetPrefab<GameObject>("vfx_walltorch_addFuel");
+            GameObject? fireAddFuel = PrefabManager.Cache.GetPrefab<GameObject>("sfx_FireAddFuel");
 
             GameObject? doorOpenSound = PrefabManager.Cache.GetPrefab<GameObject>("sfx_door_open");
             GameObject? doorCloseSound = PrefabManager.Cache.GetPrefab<GameObject>("sfx_door_close");
@@ -241,8 +241,8 @@ namespace SyreLia
             {
                 m_effectPrefabs = new[]
                 {
-                    new EffectList.EffectData { m_prefab = torchfuel1 },
-                    new EffectList.EffectData { m_prefab = torchfuel2 }
+                    new EffectList.EffectData { m_prefab = torchAddFuel },
+                    new EffectList.EffectData { m_prefab = fireAddFuel }
                 }
             };
 
